@@ -34,7 +34,7 @@ public class M2HIOSADS2 : MonoBehaviour
 		// missing, only an error is logged.
 		if(admobAsset != null && admobAsset.text.Length >6)
 	    {
-			GetComponent<AdMobAdapter>().publisherId = admobAsset.text;
+			publisherId = admobAsset.text;
 		}
 		else
 		{
