@@ -78,7 +78,6 @@ public class M2HIOSADS2 : MonoBehaviour
 	public bool isLandscape
 	{
 		get { return (Screen.orientation == ScreenOrientation.LandscapeRight ||
-		              Screen.orientation == ScreenOrientation.LandscapeRight ||
 	                      Screen.orientation == ScreenOrientation.LandscapeLeft); }
 	}
 	
